@@ -87,7 +87,7 @@ namespace ConsoleApplication3.core{
             
             double fit = 0;
             int apstotal = 0;
-            int apsmined = 1;
+            long apsmined = 1;
             bool melee = false;
             bool range = false; 
 
@@ -225,8 +225,8 @@ namespace ConsoleApplication3.core{
         }
 
         /// <summary>
-        /// Only slots 0-3 can be picked; the replacement is any hero in the pool, drawn with
-        /// repeats allowed.
+        /// Only slots 0-3 can be picked; the replacement is any hero in the pool, and a hero the
+        /// team already holds leaves it unchanged.
         /// </summary>
         public void Mutation()
         {
