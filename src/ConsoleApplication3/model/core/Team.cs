@@ -54,14 +54,18 @@ namespace ConsoleApplication3.model.core
             }
         }
 
-        public void Remove(HeroStats hero) { team.Remove(hero); 
+        public void Remove(HeroStats hero) { team.Remove(hero); stats.Remove(hero);
         }
       
 
+        /// <summary>
+        /// A hero the team already holds is refused and the team stays as it was.
+        /// </summary>
         public void ReplaceHero(HeroStats hero, HeroStats new_Hero)
         {
-            team.Remove(hero);
-            team.Add(new_Hero);
+            if (stats.Contains(new_Hero)) { return; }
+            Remove(hero);
+            Add(new_Hero);
         }
 
         /// <summary>
