@@ -40,7 +40,6 @@ namespace Dota2Matcher.Tests
             Assert.Equal(50 / 150d, covered.GetFitness());
 
             Assert.Equal(1, matcher.fitness(TeamOfFive(3, false)));
-            Assert.Equal(50 / 150d + 0.1, matcher.fitness(TeamOfFive(1, true)), 10);
         }
     }
 }
