@@ -50,14 +50,15 @@ namespace System.Data.OleDb
 
             string[] lines = File.ReadAllLines(file);
             string[] header = lines[0].Split(',');
+            int[] positions = columns.Select(column => Array.IndexOf(header, column)).ToArray();
             int added = 0;
             foreach (string line in lines.Skip(1).Where(l => l.Length > 0))
             {
                 string[] fields = line.Split(',');
                 DataRow row = dataTable.NewRow();
-                foreach (string column in columns)
+                for (int i = 0; i < columns.Length; i++)
                 {
-                    row[column] = fields[Array.IndexOf(header, column)];
+                    row[columns[i]] = fields[positions[i]];
                 }
                 dataTable.Rows.Add(row);
                 added++;
