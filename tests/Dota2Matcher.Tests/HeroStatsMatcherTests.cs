@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using ConsoleApplication3;
 using ConsoleApplication3.core;
 using ConsoleApplication3.model.core;
@@ -40,6 +42,22 @@ namespace Dota2Matcher.Tests
             Assert.Equal(50 / 150d, covered.GetFitness());
 
             Assert.Equal(1, matcher.fitness(TeamOfFive(3, false)));
+        }
+
+        [Fact]
+        public void ReplacePopulationKeepsTheEliteAndReplacesEveryOtherTeam()
+        {
+            HeroStatsMatcher matcher = new HeroStatsMatcher();
+            foreach (HeroStats hero in TeamOfFive(1, false)) { matcher.AddHero(hero); }
+            Team[] old = Enumerable.Range(0, 2000).Select(i => new Team()).ToArray();
+            foreach (Team team in old) { matcher.AddTeam(team); }
+
+            matcher.replacePopulation();
+
+            List<Team> teams = (List<Team>)typeof(HeroStatsMatcher)
+                .GetField("allTeams", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(matcher);
+            Assert.Equal(2000, teams.Count);
+            Assert.Equal(old.Take(400), teams.Intersect(old));
         }
     }
 }

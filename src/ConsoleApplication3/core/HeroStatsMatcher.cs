@@ -154,7 +154,7 @@ namespace ConsoleApplication3.core{
 
             for (int i = elitism; i < IniParams_PopulationSize; i++)
             {
-                allTeams.Remove(allTeams.ElementAt(i));
+                allTeams.Remove(allTeams.ElementAt(elitism));
                 allTeams.Add(createTeam());
             }
         }
@@ -344,8 +344,10 @@ namespace ConsoleApplication3.core{
                 
             }
             ShowBest();
-            // If the top team still scores 0 after all generations, the whole run is repeated.
+            // If the top team still scores 0 after all generations, the whole run is repeated
+            // from a new population.
             if(fitness(allTeams.First()) == 0){
+                allTeams.Clear();
                 Evolve();
             }
         }

@@ -93,13 +93,9 @@ namespace ConsoleApplication3.model.core
         {
             get { return this.team; }
         }
-        /// <summary>
-        /// The non-generic enumerator walks the set, not the list; foreach and LINQ use the generic
-        /// one.
-        /// </summary>
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
         {
-            return this.stats.GetEnumerator();
+            return this.team.GetEnumerator();
         }
         
         
