@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 
 namespace ConsoleApplication3
 {
@@ -213,19 +212,9 @@ namespace ConsoleApplication3
         {
         }
 
-        /// <summary>
-        /// Returns only the hero name; the builder's content is not returned.
-        /// </summary>
         public string printHero()
         {
-            string s =  "";
-            StringBuilder expansion = new StringBuilder();
-            
-               
-            s = this.HeroName;
-            expansion.AppendLine(this.HeroName);
-            
-            return s;
+            return this.HeroName;
         }
     }
 }

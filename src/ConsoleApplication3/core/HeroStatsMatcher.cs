@@ -197,26 +197,21 @@ namespace ConsoleApplication3.core{
                         swap_range = rand.Next(0, 4);
                         List<HeroStats> s1 = p1.Take(swap_range + 1).ToList();
                         List<HeroStats> s2 = p2.Take(swap_range + 1).ToList();
-                        HeroStats h;
                         foreach (HeroStats hero in s1)
                         {
-                            h = hero;
-                            p1.Remove(h);
+                            p1.Remove(hero);
                         }
                         foreach (HeroStats hero in s2)
                         {
-                            h = hero;
-                            p2.Remove(h);
+                            p2.Remove(hero);
                         }
                         foreach (HeroStats hero in s2)
                         {
-                            h = hero;
-                            p1.Add(h);
+                            p1.Add(hero);
                         }
                         foreach (HeroStats hero in s1)
                         {
-                            h = hero;
-                            p2.Add(h);
+                            p2.Add(hero);
                         }
                        
                    }
@@ -233,8 +228,7 @@ namespace ConsoleApplication3.core{
             int elitism = (IniParams_PopulationSize * IniParams_ElitismPercent)/100;
             int mutation_range;
             HeroStats x, y;
-            Team t = new Team();
-            Team result = new Team();
+            Team t;
             
             for (int i = elitism; i < allTeams.Count(); i++)
             {
@@ -272,11 +266,9 @@ namespace ConsoleApplication3.core{
 
         public void CreatePopulation()
         {
-            Team aTeam = new Team();
             for (int ittr = 0; ittr < IniParams_PopulationSize; ++ittr)
             {
-                aTeam = createTeam();
-                allTeams.Add(aTeam);
+                allTeams.Add(createTeam());
             }
         }
 

@@ -21,9 +21,7 @@ namespace ConsoleApplication3.model.core
          
         public int count()
         {
-            int count = 0;
-            count = team.Count;
-            return count;
+            return team.Count;
         }
         double fit = 0;
         public Team()
@@ -73,8 +71,7 @@ namespace ConsoleApplication3.model.core
         /// </summary>
         public HeroStats RetrieveHero(int x)
         {
-            HeroStats h = team.ElementAt(x);
-            return h;
+            return team.ElementAt(x);
         }
 
         public void print()
