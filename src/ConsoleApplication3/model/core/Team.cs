@@ -46,7 +46,6 @@ namespace ConsoleApplication3.model.core
             {
                 if (stats.Add(hero))
                 {
-                    stats.Add(hero);
                     team.Add(hero);
                 }
             }
