@@ -252,13 +252,13 @@ namespace ConsoleApplication3.core{
         /// <summary>
         /// Iterates a copy so teams can be removed and appended during the loop.
         /// </summary>
-        public void ReplacePopulation()
+        public void ReplaceIncompleteTeams()
         {
-            foreach (Team all in allTeams.ToList())
+            foreach (Team team in allTeams.ToList())
             {
-                if (all.Count() < 5 || all.Count() > 5)
+                if (team.Count() < 5 || team.Count() > 5)
                 {
-                    allTeams.Remove(all); 
+                    allTeams.Remove(team); 
                     allTeams.Add(createTeam());
                 }
             }
