@@ -75,10 +75,10 @@ namespace ConsoleApplication3.model.core
 
         public void print()
         {
-            StringBuilder expansion = new StringBuilder();
+            StringBuilder sb = new StringBuilder();
             foreach (HeroStats hero in team)
-            { expansion.AppendLine(hero.HeroName); }
-            Console.WriteLine(expansion.ToString());
+            { sb.AppendLine(hero.HeroName); }
+            Console.WriteLine(sb.ToString());
         }
 
         public IEnumerator<HeroStats> GetEnumerator()
